@@ -1,0 +1,1 @@
+<%@ Application Inherits="HostelManagementSystem.MvcApplication" Language="C#" %>
