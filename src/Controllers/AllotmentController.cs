@@ -69,7 +69,7 @@ namespace HostelManagementSystem.Controllers
             if (db.DeleteStudent(id))
             {
                 ViewBag.success = "Student deleted successflly";
-                return View("AllStudents");
+                return View("AllStudents", db.GetAllStudents());
             }
             ViewBag.error = "Student cannot be deleted";
             return View("allotment");
