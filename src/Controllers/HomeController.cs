@@ -19,12 +19,12 @@ namespace HostelManagementSystem.Controllers
             //--------------------------
             int k;           
            k=db.ValidateEmployeeLogin(username, pass, "h_clerk");
-            if (k != 0)
+            if (k > 0)
             {
                 return RedirectToAction("Index", "Allotment");
             }
             k = db.ValidateStusentLogin(username, pass);
-            if (k != 0)
+            if (k > 0)
             {
                 return RedirectToAction("Index", "Student");
             }
