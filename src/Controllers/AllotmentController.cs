@@ -5,6 +5,7 @@ using System.Web.Mvc;
 
 namespace HostelManagementSystem.Controllers
 {
+    [Authorize]
     public class AllotmentController : Controller
     {
         repsitory.DatabaseRepository db = new repsitory.DatabaseRepository();

@@ -1,6 +1,7 @@
 using System;
 using System.Web;
 using System.Web.Mvc;
+using System.Web.Security;
 using HostelManagementSystem.repsitory;
 namespace HostelManagementSystem.Controllers
 {
@@ -21,6 +22,7 @@ namespace HostelManagementSystem.Controllers
            k=db.ValidateEmployeeLogin(username, pass, "h_clerk");
             if (k > 0)
             {
+                FormsAuthentication.SetAuthCookie(username, false);
                 return RedirectToAction("Index", "Allotment");
             }
             k = db.ValidateStusentLogin(username, pass);
@@ -38,6 +40,7 @@ namespace HostelManagementSystem.Controllers
         //------------------------------------
         public ActionResult Logout()
         {
+            FormsAuthentication.SignOut();
             return View("Index");
         }
     }
