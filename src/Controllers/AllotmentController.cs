@@ -58,7 +58,7 @@ namespace HostelManagementSystem.Controllers
             int k = db.UpdateStudent(s);
             if (k == 1)
                 ViewBag.success = "Student successfully updated";
-            else if (k == -1)
+            else if (k < 0)
                 ViewBag.error = "Student cannot be updated";
             else if (k == 0)
                 ViewBag.error = "Roll Number cnnot be same or empty";
